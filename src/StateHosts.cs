@@ -157,7 +157,7 @@ internal sealed class DoubleValue : ObjectNodeBase
 			SetDouble((double)((Int64Value)x).GetInt64());
 			break;
 		case 19:
-			SetDouble((double)((Int64Value2)x).GetValue());
+			SetDouble((double)((Int64Value2)x).GetUInt64());
 			break;
 		case 0:
 			SetDouble((double)((BoolValue)x).GetBool());
@@ -451,7 +451,7 @@ internal sealed class UShortValue : ObjectNodeBase
 			SetUShort((ushort)((DecimalValue)x).GetDecimal());
 			break;
 		case 19:
-			SetUShort((ushort)((Int64Value2)x).GetValue());
+			SetUShort((ushort)((Int64Value2)x).GetUInt64());
 			break;
 		case 10:
 			SetUShort((ushort)((CharValue)x).GetChar());
@@ -470,7 +470,7 @@ internal sealed class UShortValue : ObjectNodeBase
 			SetUShort((ushort)(int)((IntPtrValue)x).GetIntPtr());
 			break;
 		case 20:
-			SetUShort((ushort)(uint)((NativeIntValue)x).GetValue());
+			SetUShort((ushort)(uint)((NativeIntValue)x).GetUIntPtr());
 			break;
 		case 14:
 			SetUShort((ushort)((BoolNode)x).GetBool());

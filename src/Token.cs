@@ -43,19 +43,29 @@ sealed class FieldReference : ValueNode
         this.field = value;
     }
 
-    public override int Kind()
+    public override int GetKind()
     {
         return 2;
     }
 
+    public override object GetValue()
+    {
+        return this.field.GetValue(this.instance);
+    }
+
+    public override void SetValue(object value)
+    {
+        this.field.SetValue(this.instance, value);
+    }
+
     /// <summary>
-    /// Copies the ars value first and checks the kind after. If the source is not kind 2, ars has
+    /// Copies the tag first and checks the kind after. If the source is not kind 2, the tag has
     /// already been overwritten when ArgumentOutOfRangeException is thrown.
     /// </summary>
     public override ObjectNodeBase Assign(ObjectNodeBase value)
     {
-        base.ars(value.ars());
-        int kind = value.Kind();
+        base.SetTag(value.GetTag());
+        int kind = value.GetKind();
         switch (kind)
         {
             case 2:
@@ -77,7 +87,7 @@ sealed class FieldReference : ValueNode
         FieldReference clone = new FieldReference();
         clone.Instance(this.instance);
         clone.Field(this.field);
-        clone.ars(base.ars());
+        clone.SetTag(base.GetTag());
         return clone;
     }
 }
@@ -1172,14 +1182,14 @@ sealed class ByteNode : ObjectNodeBase
     }
 
     /// <summary>
-    /// Copies the byte and the ars value into a new node, so changing one node later does not
+    /// Copies the byte and the tag into a new node, so changing one node later does not
     /// change the other.
     /// </summary>
     public override ObjectNodeBase Clone()
     {
         ByteNode clone = new ByteNode();
         clone.Value(this.value);
-        clone.ars(base.ars());
+        clone.SetTag(base.GetTag());
         return clone;
     }
 
@@ -1244,24 +1254,24 @@ sealed class ByteNode : ObjectNodeBase
         this.Value(System.Convert.ToByte(value));
     }
 
-    public override int Kind()
+    public override int GetKind()
     {
         return 6;
     }
 
     /// <summary>
-    /// The source's ars value is copied before the kind check, so an unknown kind throws
-    /// ArgumentOutOfRangeException after ars has already changed.
+    /// The source's tag is copied before the kind check, so an unknown kind throws
+    /// ArgumentOutOfRangeException after the tag has already changed.
     /// </summary>
     public override ObjectNodeBase Assign(ObjectNodeBase value)
     {
-        base.ars(value.ars());
-        switch (value.Kind())
+        base.SetTag(value.GetTag());
+        switch (value.GetKind())
         {
             // Kinds 22, 21 and 3 go through Convert.ToByte, so values outside 0 to 255 throw
             // OverflowException. The other kinds use casts and keep only the low 8 bits.
             case 22:
-                this.Value(System.Convert.ToByte(((ByteValue)value).aus()));
+                this.Value(System.Convert.ToByte(((ByteValue)value).GetByte()));
                 break;
             case 6:
                 this.Value(((ByteNode)value).Value());
@@ -1270,38 +1280,38 @@ sealed class ByteNode : ObjectNodeBase
                 this.Value((byte)((ShortVariant)value).GetShort());
                 break;
             case 17:
-                this.Value((byte)((Int64Value)value).auu());
+                this.Value((byte)((Int64Value)value).GetInt64());
                 break;
             case 19:
-                this.Value((byte)((Int64Value2)value).GetValue());
+                this.Value((byte)((Int64Value2)value).GetUInt64());
                 break;
             case 0:
-                this.Value((byte)((BoolValue)value).gm());
+                this.Value((byte)((BoolValue)value).GetBool());
                 break;
             case 21:
-                this.Value(System.Convert.ToByte(((FloatValue)value).gf()));
+                this.Value(System.Convert.ToByte(((FloatValue)value).GetFloat()));
                 break;
             case 23:
                 this.Value((byte)((DoubleValue)value).GetDouble());
                 break;
             case 14:
-                this.Value((byte)((BoolNode)value).acm());
+                this.Value((byte)((BoolNode)value).GetBool());
                 break;
             case 16:
                 // The value goes through int before byte, so only its low 8 bits are kept.
-                this.Value((byte)(int)((IntPtrValue)value).avv());
+                this.Value((byte)(int)((IntPtrValue)value).GetIntPtr());
                 break;
             case 20:
-                this.Value((byte)(uint)((NativeIntValue)value).GetValue());
+                this.Value((byte)(uint)((NativeIntValue)value).GetUIntPtr());
                 break;
             case 18:
                 this.Value((byte)((UShortValue)value).GetUShort());
                 break;
             case 24:
-                this.Value((byte)((DecimalValue)value).adp());
+                this.Value((byte)((DecimalValue)value).GetDecimal());
                 break;
             case 10:
-                this.Value((byte)((CharValue)value).asf());
+                this.Value((byte)((CharValue)value).GetChar());
                 break;
             case 3:
                 this.Value(System.Convert.ToByte(((ObjectValue)value).GetObject()));
