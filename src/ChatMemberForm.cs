@@ -110,7 +110,7 @@ public sealed partial class ChatMemberForm : DevExpress.XtraBars.Ribbon.RibbonFo
 
         string memberAvatar = string.Format("FileCache/HeadImg/{0}/{1}.jpg", mem.Uin, mem._id);
 
-        string ownName = CommonCore.Common.Extensions.IsNullOrEmpty(mem.RemarkName) ? mem.NickName : mem.RemarkName;
+        string ownName = node.ParentNode.GetDisplayText(0);
 
         string memberName = CommonCore.Common.Extensions.IsNullOrEmpty(mem.RemarkName) ? mem.NickName : mem.RemarkName;
 

@@ -116,6 +116,10 @@ public sealed class HttpSession
             int ContentLength;
             Stream CStream = res.GetResponseStream();
             ContentLength = (int)res.ContentLength;
+            if (ContentLength < 0)
+            {
+                return ReadToEnd(CStream, res);
+            }
             int StartPosition =0;
             Int32 ReadSize;
             Byte[] Result = new Byte[ContentLength];
@@ -172,6 +176,10 @@ public sealed class HttpSession
             int ContentLength ;
             Stream CStream = res.GetResponseStream();
             ContentLength = (int)res.ContentLength;
+            if (ContentLength < 0)
+            {
+                return ReadToEnd(CStream, res);
+            }
             int StartPosition = 0;
             Int32 ReadSize;
             Byte[] Result = new Byte[ContentLength];
@@ -215,7 +223,6 @@ public sealed class HttpSession
             req.UserAgent = this.userAgent;
             req.Referer = this.浏览器类型b;
             req.Timeout = 60000;
-            req.GetRequestStream().Write(bPost, 0, bPost.Length);
             if (this.Cookies == null)
             {
                 this.Cookies = new CookieContainer();
@@ -225,11 +232,18 @@ public sealed class HttpSession
                 this.Cookies = CopyCookies(Cookies);
             }
             req.CookieContainer = this.Cookies;
+            Stream stPost = req.GetRequestStream();
+            stPost.Write(bPost, 0, bPost.Length);
+            stPost.Close();
 
             System.Net.HttpWebResponse res = (HttpWebResponse)req.GetResponse();
 
             Stream CStream = res.GetResponseStream();
             ContentLength = (int)res.ContentLength;
+            if (ContentLength < 0)
+            {
+                return ReadToEnd(CStream, res);
+            }
             int StartPosition = 0;
             Int32 ReadSize ;
             Byte[] Result = new Byte[ContentLength];
@@ -251,6 +265,19 @@ public sealed class HttpSession
         {
             throw ex;
         }
+    }
+
+    /// <summary>
+    /// Reads a body that has no Content-Length header (-1) to the end of its stream, then closes
+    /// the response.
+    /// </summary>
+    private static Byte[] ReadToEnd(Stream CStream, HttpWebResponse res)
+    {
+        MemoryStream content = new MemoryStream();
+        CStream.CopyTo(content);
+        CStream.Close();
+        res.Close();
+        return content.ToArray();
     }
     #endregion
 

@@ -172,9 +172,7 @@ internal sealed class DoubleValue : ObjectNodeBase
 			SetDouble((double)((CharValue)x).GetChar());
 			break;
 		case 3:
-			// Casting object to double unboxes, so this only succeeds when the held value is a
-			// boxed double.
-			SetDouble((double)((ObjectValue)x).GetObject());
+			SetDouble(Convert.ToDouble(((ObjectValue)x).GetObject()));
 			break;
 		default:
 			throw new ArgumentOutOfRangeException();
@@ -211,11 +209,14 @@ public sealed class DownloadForm : RibbonForm
 		{
 			HttpWebResponse httpWebResponse = (HttpWebResponse)((HttpWebRequest)WebRequest.Create(DownloadUrl)).GetResponse();
 			long totalLength = httpWebResponse.ContentLength;
+			// Past 2 GB the bar counts in steps of several bytes, so that its range fits an int;
+			// with no length (-1) its range is empty.
+			long step = totalLength / int.MaxValue + 1;
 			// Control updates go through ActInvoke because this method runs on a background task,
 			// not the UI thread.
 			CommonCore.Common.Extensions.ActInvoke(this, new Action(delegate()
 			{
-				this.progressBar.Maximum = (int)totalLength;
+				this.progressBar.Maximum = (int)(Math.Max(totalLength, 0L) / step);
 			}));
 			Stream responseStream = httpWebResponse.GetResponseStream();
 			Stream fileStream = new FileStream(TargetPath, FileMode.Create);
@@ -232,7 +233,7 @@ public sealed class DownloadForm : RibbonForm
 				long bytesRead = received;
 				CommonCore.Common.Extensions.ActInvoke(this, new Action(delegate()
 				{
-					this.progressBar.Value = (int)bytesRead;
+					this.progressBar.Value = (int)Math.Min(bytesRead / step, this.progressBar.Maximum);
 				}));
 				count = responseStream.Read(buffer, 0, buffer.Length);
 				// The percentage uses the bytes received before the next read: 512 of 2048 bytes

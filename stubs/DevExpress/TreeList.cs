@@ -207,5 +207,17 @@ namespace DevExpress.XtraTreeList.Nodes
     /// </summary>
     public sealed class TreeListNode : TreeNode
     {
+        public TreeListNode ParentNode
+        {
+            get { return Parent as TreeListNode; }
+        }
+
+        /// <summary>
+        /// The text of a cell; the node shows only its first one, the node's text.
+        /// </summary>
+        public string GetDisplayText(object columnID)
+        {
+            return Text;
+        }
     }
 }

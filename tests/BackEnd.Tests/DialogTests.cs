@@ -56,7 +56,11 @@ public class DialogTests
         byte[] content = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
         using (TestHttpServer http = new TestHttpServer(c =>
         {
-            c.Response.ContentLength64 = content.Length;
+            c.Response.SendChunked = c.Request.Url.AbsolutePath == "/chunked.bin";
+            if (!c.Response.SendChunked)
+            {
+                c.Response.ContentLength64 = content.Length;
+            }
             TestHttpServer.Write(c, content);
         }))
         {
@@ -72,6 +76,15 @@ public class DialogTests
             Assert.Equal(content.Length, bar.Value);
             Assert.Equal("文件当前下载进度：100%", Ui.Field<LabelControl>(form, "progressLabel").Text);
             form.Close();
+
+            // With no length the download still completes.
+            string chunkedTarget = Path.GetTempFileName();
+            DownloadForm chunked = new DownloadForm { DownloadUrl = http.Url + "chunked.bin", TargetPath = chunkedTarget };
+            chunked.Show();
+            LinkLabel chunkedLink = Ui.Field<LinkLabel>(chunked, "openFileLink");
+            Ui.WaitFor(() => chunkedLink.Visible);
+            Assert.Equal(content, File.ReadAllBytes(chunkedTarget));
+            chunked.Close();
         }
     }
 

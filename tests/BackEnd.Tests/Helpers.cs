@@ -136,8 +136,10 @@ sealed class TestHttpServer : IDisposable
 
     public TestHttpServer(Action<HttpListenerContext> handler)
     {
-        Url = "http://127.0.0.1:" + Ui.FreePort() + "/";
-        listener.Prefixes.Add(Url);
+        int port = Ui.FreePort();
+        Url = "http://127.0.0.1:" + port + "/";
+        // Any host name, so that the server also answers as a proxy.
+        listener.Prefixes.Add("http://*:" + port + "/");
         listener.Start();
         new Thread(delegate()
         {

@@ -12,7 +12,7 @@ public class HttpTests
 
     /// <summary>
     /// GET: the digits, or the first ones for a range "bytes=0-N". POST: the content type, a bar and
-    /// the body received. /cookie also sets the cookie sid=abc.
+    /// the body received, or at /sent-cookie the cookies received. /cookie also sets the cookie sid=abc.
     /// </summary>
     private static void Answer(HttpListenerContext context)
     {
@@ -27,6 +27,10 @@ public class HttpTests
             body = new byte[int.Parse(range.Substring(range.IndexOf('-') + 1)) + 1];
             System.Array.Copy(Digits, body, body.Length);
             context.Response.StatusCode = 206;
+        }
+        if (context.Request.Url.AbsolutePath == "/sent-cookie")
+        {
+            body = Encoding.ASCII.GetBytes(context.Request.Headers["Cookie"] ?? "");
         }
         if (context.Request.Url.AbsolutePath == "/cookie")
         {
@@ -90,11 +94,26 @@ public class HttpTests
 
             Assert.Equal("abc", session.GetCookie("sid").Value);
             Assert.Null(session.GetCookie("SID"));
+
+            // The session keeps cookies for a host under .com, so it is reached through the server as
+            // a proxy. A POST sends them.
+            IWebProxy direct = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy(http.Url);
+            try
+            {
+                HttpSession proxied = new HttpSession();
+                proxied.DownloadBytes("http://wx.qq.com/cookie");
+                Assert.Equal("sid=abc", Encoding.ASCII.GetString(proxied.PostBytes("http://wx.qq.com/sent-cookie", "a=1")));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = direct;
+            }
         }
     }
 
     [Fact]
-    public void DownloaderReadsTheBodyWithAndWithoutContentLength()
+    public void DownloadsReadTheBodyWithAndWithoutContentLength()
     {
         using (TestHttpServer http = new TestHttpServer(c =>
         {
@@ -111,6 +130,10 @@ public class HttpTests
         {
             Assert.Equal(Digits, new HttpDownloader().DownloadBytes(http.Url + "sized"));
             Assert.Equal(Digits, new HttpDownloader().DownloadBytes(http.Url + "chunked"));
+            HttpSession session = new HttpSession();
+            Assert.Equal(Digits, session.DownloadBytes(http.Url + "chunked"));
+            Assert.Equal(Digits, session.DownloadRange(http.Url + "chunked", 3));
+            Assert.Equal(Digits, session.PostBytes(http.Url + "chunked", "a=1"));
         }
     }
 }

@@ -41,7 +41,7 @@ public class ValueNodeTests
         Assert.Equal(1.0, ((DoubleValue)real.Assign(Node<BoolValue>(1))).GetDouble());
         Assert.Equal(2.5, ((DoubleValue)real.Assign(Node<DecimalValue>(2.5m))).GetDouble());
         Assert.Equal(2.5, ((DoubleValue)real.Assign(Node<ObjectValue>(2.5))).GetDouble());
-        Assert.Throws<InvalidCastException>(() => real.Assign(Node<ObjectValue>(2)));
+        Assert.Equal(2.0, ((DoubleValue)real.Assign(Node<ObjectValue>(2))).GetDouble());
     }
 
     [Fact]

@@ -55,7 +55,7 @@ public class ViewerTests : IClassFixture<ServerFixture>
 
         string html = form.browser.Text;
         Assert.Contains("<div class=\"msg left\"><img src=\"FileCache/HeadImg/7/" + ServerFixture.Member + ".jpg\" /><div class=\"name\">Annie</div><div class=\"content\">hello there</div></div>", html);
-        Assert.Contains("<div class=\"msg right\"><img src=\"FileCache/HeadImg/7/7.jpg\" /><div class=\"name\">Annie</div><div class=\"content\">关注公众号: 0</div></div>", html);
+        Assert.Contains("<div class=\"msg right\"><img src=\"FileCache/HeadImg/7/7.jpg\" /><div class=\"name\">Shop</div><div class=\"content\">关注公众号: 0</div></div>", html);
         Assert.True(html.IndexOf("hello there") < html.IndexOf("关注公众号: 0"));
         Assert.DoesNotContain("not for Ann", html);
         Assert.DoesNotContain("【Content】", html);
