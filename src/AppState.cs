@@ -30,7 +30,7 @@ public sealed class AppState
     /// <summary>
     /// On Load: fills in the remembered sign-in, if there is one.
     /// </summary>
-    public void aux()
+    public void LoadRememberedLogin()
     {
         if (!File.Exists(RememberFile))
         {
@@ -47,7 +47,7 @@ public sealed class AppState
     /// forgotten as rememberCheck says, and closes the window with DialogResult.OK; any other outcome
     /// is told in the status bar.
     /// </summary>
-    public void bpm()
+    public void Login()
     {
         string userName = form.userNameEdit.Text.Trim();
         string password = form.passwordEdit.Text;
@@ -91,7 +91,7 @@ public sealed class AppState
     /// <summary>
     /// The account page's close button: closes the window, and so ends the program.
     /// </summary>
-    public void auy()
+    public void Close()
     {
         form.Close();
     }

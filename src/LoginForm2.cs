@@ -97,17 +97,17 @@ public sealed class LoginForm2 : RibbonForm
 		// Controller stays null until Load runs, so the click and key handlers must not fire
 		// before the form has loaded.
 		this.Controller = new AppState(this);
-		this.Controller.aux();
+		this.Controller.LoadRememberedLogin();
 	}
 
 	private void OnLoginClick(object sender, EventArgs e)
 	{
-		this.Controller.bpm();
+		this.Controller.Login();
 	}
 
 	private void OnCloseClick(object sender, EventArgs e)
 	{
-		this.Controller.auy();
+		this.Controller.Close();
 	}
 
 	/// <summary>
@@ -118,7 +118,7 @@ public sealed class LoginForm2 : RibbonForm
 		// Enter takes the same path as the sign-in button.
 		if (e.KeyCode == Keys.Return)
 		{
-			this.Controller.bpm();
+			this.Controller.Login();
 		}
 	}
 
