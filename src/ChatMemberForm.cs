@@ -125,11 +125,11 @@ public sealed partial class ChatMemberForm : DevExpress.XtraBars.Ribbon.RibbonFo
         {
             string content = TokenReplacer.ReplaceTokens(msg.Content);
             builder.AppendLine(msg.Send
-                ? string.Format(Resources2.StringResource05(), "right", HttpUtility.HtmlEncode(ownName), ownAvatar, content)
-                : string.Format(Resources2.StringResource05(), "left", HttpUtility.HtmlEncode(memberName), memberAvatar, content));
+                ? string.Format(Resources2.MessageTemplate(), "right", HttpUtility.HtmlEncode(ownName), ownAvatar, content)
+                : string.Format(Resources2.MessageTemplate(), "left", HttpUtility.HtmlEncode(memberName), memberAvatar, content));
         }
 
-        browser.LoadString(Resources2.StringResource01().Replace("【Content】", builder.ToString()));
+        browser.LoadString(Resources2.ConversationTemplate().Replace("【Content】", builder.ToString()));
     }
 
     private void ClearNodes()

@@ -376,7 +376,7 @@ public sealed class LoginForm2 : RibbonForm
 		this.confirmPasswordLabel.Size = new System.Drawing.Size(52, 14);
 		this.confirmPasswordLabel.TabIndex = 11;
 		this.confirmPasswordLabel.Text = StringDecoder.Decode(2057995376);
-		this.logoPicture.Image = Resources2.Image13();
+		this.logoPicture.Image = Resources2.main_moren2();
 		this.logoPicture.Location = new System.Drawing.Point(18, 39);
 		this.logoPicture.Name = StringDecoder.Decode(2058001010);
 		this.logoPicture.Size = new System.Drawing.Size(50, 67);

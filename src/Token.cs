@@ -218,87 +218,87 @@ internal sealed class Resources2
         Resources2.culture = value;
     }
 
-    internal static Bitmap Image01()
+    internal static Bitmap back3()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("back3", Resources2.culture);
     }
 
-    internal static Bitmap Image02()
+    internal static Bitmap config()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("config", Resources2.culture);
     }
 
-    internal static Bitmap Image03()
+    internal static Bitmap login_back()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("login_back", Resources2.culture);
     }
 
-    internal static Bitmap Image04()
+    internal static Bitmap wechat()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("wechat", Resources2.culture);
     }
 
-    internal static Bitmap Image05()
+    internal static Bitmap config_push()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("config_push", Resources2.culture);
     }
 
-    internal static Bitmap Image06()
+    internal static Bitmap qun_list()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("qun_list", Resources2.culture);
     }
 
-    internal static Bitmap Image07()
+    internal static Bitmap logo()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("logo", Resources2.culture);
     }
 
-    internal static Bitmap Image08()
+    internal static Bitmap contact()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("contact", Resources2.culture);
     }
 
-    internal static Bitmap Image09()
+    internal static Bitmap jihuo1()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("jihuo1", Resources2.culture);
     }
 
-    internal static Bitmap Image10()
+    internal static Bitmap luodi()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("luodi", Resources2.culture);
     }
 
-    internal static Bitmap Image11()
+    internal static Bitmap luodi2()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("luodi2", Resources2.culture);
     }
 
-    internal static Bitmap Image12()
+    internal static Bitmap main_moren1()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("main_moren1", Resources2.culture);
     }
 
-    internal static Bitmap Image13()
+    internal static Bitmap main_moren2()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("main_moren2", Resources2.culture);
     }
 
-    internal static Icon Icon01()
+    internal static Icon MainIcon()
     {
         return (Icon)Resources2.ResourceManager().GetObject("Main", Resources2.culture);
     }
 
-    internal static Bitmap Image14()
+    internal static Bitmap main_guanli_1()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("main_guanli_1", Resources2.culture);
     }
 
-    internal static Icon Icon02()
+    internal static Icon wx()
     {
         return (Icon)Resources2.ResourceManager().GetObject("wx", Resources2.culture);
     }
 
-    internal static Bitmap Image15()
+    internal static Bitmap main_wechat1()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("main_wechat1", Resources2.culture);
     }
@@ -307,97 +307,97 @@ internal sealed class Resources2
     /// String resources go through GetString, so a value stored under this key that is not a string
     /// makes it throw InvalidOperationException.
     /// </summary>
-    internal static string StringResource01()
+    internal static string ConversationTemplate()
     {
         return Resources2.ResourceManager().GetString("SOUTH_400_NUM", Resources2.culture);
     }
 
-    internal static Bitmap Image16()
+    internal static Bitmap kuaijiejian()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("kuaijiejian", Resources2.culture);
     }
 
-    internal static Bitmap Image17()
+    internal static Bitmap ip()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("ip", Resources2.culture);
     }
 
-    internal static Bitmap Image18()
+    internal static Bitmap jihuo()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("jihuo", Resources2.culture);
     }
 
-    internal static Bitmap Image19()
+    internal static Bitmap gantan()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("gantan", Resources2.culture);
     }
 
-    internal static Bitmap Image20()
+    internal static Bitmap chajian()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("chajian", Resources2.culture);
     }
 
-    internal static Bitmap Image21()
+    internal static Bitmap clearLog()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("clearLog", Resources2.culture);
     }
 
-    internal static Bitmap Image22()
+    internal static Bitmap add_new_user()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("add_new_user", Resources2.culture);
     }
 
-    internal static Bitmap Image23()
+    internal static Bitmap Search()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("Search", Resources2.culture);
     }
 
-    internal static string StringResource02()
+    internal static string SOUTH_WEB()
     {
         return Resources2.ResourceManager().GetString("SOUTH_WEB", Resources2.culture);
     }
 
-    internal static Bitmap Image24()
+    internal static Bitmap friend()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("friend", Resources2.culture);
     }
 
-    internal static string StringResource03()
+    internal static string LOGIN_CAN_NOT_FIND_WECHAT()
     {
         return Resources2.ResourceManager().GetString("LOGIN_CAN_NOT_FIND_WECHAT", Resources2.culture);
     }
 
-    internal static Bitmap Image25()
+    internal static Bitmap folder()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("folder", Resources2.culture);
     }
 
-    internal static string StringResource04()
+    internal static string LOGIN_CAN_NOT_DEAL_WECHAT()
     {
         return Resources2.ResourceManager().GetString("LOGIN_CAN_NOT_DEAL_WECHAT", Resources2.culture);
     }
 
-    internal static string StringResource05()
+    internal static string MessageTemplate()
     {
         return Resources2.ResourceManager().GetString("LOGIN_LOADING_WECHAT_FAIL", Resources2.culture);
     }
 
-    internal static Bitmap Image26()
+    internal static Bitmap login_bg_1()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("login_bg_1", Resources2.culture);
     }
 
-    internal static Bitmap Image27()
+    internal static Bitmap kuaijiejian_login()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("kuaijiejian_login", Resources2.culture);
     }
 
-    internal static Bitmap Image28()
+    internal static Bitmap backup()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("backup", Resources2.culture);
     }
 
-    internal static Bitmap Image29()
+    internal static Bitmap warning()
     {
         return (Bitmap)Resources2.ResourceManager().GetObject("warning", Resources2.culture);
     }
