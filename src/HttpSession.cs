@@ -27,7 +27,7 @@ public sealed class HttpSession
     /// </summary>
     private MemoryStream  Stream;
     private BinaryWriter Writer;
-    private string 浏览器类型b = "https://wx2.qq.com";
+    private string referer = "https://wx2.qq.com";
     /// <summary>
     /// Fixed separator between multipart parts. No part's content may contain this sequence, or the
     /// server will split the body at the wrong place.
@@ -35,10 +35,9 @@ public sealed class HttpSession
     private string Boundary = "----WebKitFormBoundaryWLNZbV9ErELzotSL";
     private Encoding encodout = Encoding.UTF8;
     /// <summary>
-    /// One of these is picked at random per session. The constructor's index range depends on this
-    /// list having seven entries.
+    /// One of these is picked at random per session.
     /// </summary>
-    private static string[] 类群用户 = new string[]{ 
+    private static string[] userAgents = new string[]{ 
     "Opera/9.52 (X11; Linux i686; U; ja)", 
     "Opera/9.80 (Windows NT 6.1; U; zh-cn) Presto/2.6.30 Version/10.60",              
     "Opera/11.18 (X11; Linux x86_64; U; zh-cn) Presto/2.7.58 Version/11.18",
@@ -54,12 +53,12 @@ public sealed class HttpSession
     public HttpSession()
     {
         ServicePointManager.DefaultConnectionLimit =500;
-        // Next(0, 7) returns 0 to 6. Random is seeded from the clock, so sessions created in quick
-        // succession may get the same agent.
-        int i = new Random().Next(0, 7);
-        if (类群用户.Length > i)
+        // Random is seeded from the clock, so sessions created in quick succession may get the same
+        // agent.
+        int i = new Random().Next(0, userAgents.Length);
+        if (userAgents.Length > i)
         {
-            this.userAgent = 类群用户[i];
+            this.userAgent = userAgents[i];
         }           
 
     }
@@ -95,7 +94,7 @@ public sealed class HttpSession
             // the same host from any method.
             req.ServicePoint.Expect100Continue = false;
             req.UserAgent = this.userAgent;
-            req.Referer = this.浏览器类型b;
+            req.Referer = this.referer;
             req.Accept = "*/*";
             // Each call swaps Cookies for a rebuilt container. Code holding the old reference
             // stops seeing cookies set by later responses.
@@ -147,7 +146,7 @@ public sealed class HttpSession
     /// </summary>
     /// <param name="url">URL</param>
     /// <returns>字节值</returns>
-    public Byte[] DownloadRange(String url, int by)
+    public Byte[] DownloadRange(String url, int lastByte)
     {
         try
         {
@@ -156,11 +155,11 @@ public sealed class HttpSession
             req.KeepAlive = true;
             req.Timeout = 60000;
             req.UserAgent = this.userAgent;
-            req.Referer = this.浏览器类型b;
+            req.Referer = this.referer;
             req.Accept = "*/*";
-            // Asks for bytes 0 through by inclusive. For example, by = 99 requests 100 bytes. A
-            // server that ignores ranges sends the whole body.
-            req.AddRange(0, by);
+            // Asks for bytes 0 through lastByte inclusive. For example, lastByte = 99 requests 100
+            // bytes. A server that ignores ranges sends the whole body.
+            req.AddRange(0, lastByte);
             if (this.Cookies == null)
             {
                 this.Cookies = new CookieContainer();
@@ -221,7 +220,7 @@ public sealed class HttpSession
             req.ContentLength = bPost.Length;
             req.KeepAlive = true;
             req.UserAgent = this.userAgent;
-            req.Referer = this.浏览器类型b;
+            req.Referer = this.referer;
             req.Timeout = 60000;
             if (this.Cookies == null)
             {
@@ -318,7 +317,7 @@ public sealed class HttpSession
             // A 3xx reply is returned as is, so its Set-Cookie headers land in Cookies without the
             // redirect being followed.
             req.AllowAutoRedirect = false;
-            req.Referer = this.浏览器类型b;               
+            req.Referer = this.referer;               
             if (postData != null)
             {
                 //Prepare and Write the data to it...
@@ -437,7 +436,7 @@ public sealed class HttpSession
             request.ContentType = "multipart/form-data; boundary=" +Boundary;
             request.UserAgent = this.userAgent;
             request.Timeout = 60000;
-            request.Referer = this.浏览器类型b;
+            request.Referer = this.referer;
             Stream requestStream = request.GetRequestStream();
             // The closing boundary must be appended before the buffer is copied to the request
             // stream, or the body has no terminator.
@@ -492,7 +491,7 @@ public sealed class HttpSession
             request.ContentLength = postData.Length;
             request.UserAgent = this.userAgent;
             request.Timeout = 60000;
-            request.Referer = this.浏览器类型b;
+            request.Referer = this.referer;
             Stream outstream = request.GetRequestStream();
             outstream.Write(postData, 0, postData.Length);
             outstream.Close();
