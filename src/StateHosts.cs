@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Net;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CommonCore.RsaTool;
@@ -17,10 +16,10 @@ using DevExpress.XtraEditors;
 
 public sealed class RsaStringDecryptor
 {
-	public static string DecryptString(string PassWords)
+	public static string DecryptString(string cipherText)
 	{
 		EncryObject rsa = new EncryObject();
-		return rsa.DecryData(rsa.priKey1, PassWords);
+		return rsa.DecryData(rsa.priKey1, cipherText);
 	}
 }
 public sealed class DateHelper
@@ -106,13 +105,11 @@ internal sealed class DoubleValue : ObjectNodeBase
 		doubleValue = value;
 	}
 
-	[SpecialName]
 	public override object GetValue()
 	{
 		return GetDouble();
 	}
 
-	[SpecialName]
 	public override void SetValue(object value)
 	{
 		SetDouble(Convert.ToDouble(value));
@@ -126,7 +123,6 @@ internal sealed class DoubleValue : ObjectNodeBase
 		return clone;
 	}
 
-	[SpecialName]
 	public override int GetKind()
 	{
 		return 23;
@@ -145,31 +141,31 @@ internal sealed class DoubleValue : ObjectNodeBase
 			SetDouble(((DoubleValue)x).GetDouble());
 			break;
 		case 14:
-			SetDouble((double)((BoolNode)x).GetBool());
+			SetDouble(((BoolNode)x).GetBool());
 			break;
 		case 6:
-			SetDouble((double)((ByteNode)x).Value());
+			SetDouble(((ByteNode)x).Value());
 			break;
 		case 1:
-			SetDouble((double)((ShortVariant)x).GetShort());
+			SetDouble(((ShortVariant)x).GetShort());
 			break;
 		case 17:
-			SetDouble((double)((Int64Value)x).GetInt64());
+			SetDouble(((Int64Value)x).GetInt64());
 			break;
 		case 19:
-			SetDouble((double)((Int64Value2)x).GetUInt64());
+			SetDouble(((Int64Value2)x).GetUInt64());
 			break;
 		case 0:
-			SetDouble((double)((BoolValue)x).GetBool());
+			SetDouble(((BoolValue)x).GetBool());
 			break;
 		case 18:
-			SetDouble((double)((UShortValue)x).GetUShort());
+			SetDouble(((UShortValue)x).GetUShort());
 			break;
 		case 24:
 			SetDouble((double)((DecimalValue)x).GetDecimal());
 			break;
 		case 10:
-			SetDouble((double)((CharValue)x).GetChar());
+			SetDouble(((CharValue)x).GetChar());
 			break;
 		case 3:
 			SetDouble(Convert.ToDouble(((ObjectValue)x).GetObject()));
@@ -207,7 +203,7 @@ public sealed class DownloadForm : RibbonForm
 	{
 		try
 		{
-			HttpWebResponse httpWebResponse = (HttpWebResponse)((HttpWebRequest)WebRequest.Create(DownloadUrl)).GetResponse();
+			HttpWebResponse httpWebResponse = (HttpWebResponse)WebRequest.Create(DownloadUrl).GetResponse();
 			long totalLength = httpWebResponse.ContentLength;
 			// Past 2 GB the bar counts in steps of several bytes, so that its range fits an int;
 			// with no length (-1) its range is empty.
@@ -225,7 +221,7 @@ public sealed class DownloadForm : RibbonForm
 			int count = responseStream.Read(buffer, 0, buffer.Length);
 			while (count > 0)
 			{
-				received = count + received;
+				received += count;
 				Application.DoEvents();
 				fileStream.Write(buffer, 0, count);
 				// Each pass copies the running total so each queued update keeps its own value,
@@ -238,7 +234,7 @@ public sealed class DownloadForm : RibbonForm
 				count = responseStream.Read(buffer, 0, buffer.Length);
 				// The percentage uses the bytes received before the next read: 512 of 2048 bytes
 				// shows 25.
-				float percent = (float)bytesRead / (float)totalLength * 100f;
+				float percent = (float)bytesRead / totalLength * 100f;
 				CommonCore.Common.Extensions.ActInvoke(this, new Action(delegate()
 				{
 					this.progressLabel.Text = "文件当前下载进度：" + percent + "%";
@@ -360,13 +356,11 @@ internal sealed class UShortValue : ObjectNodeBase
 		ushortValue = value;
 	}
 
-	[SpecialName]
 	public override object GetValue()
 	{
 		return GetUShort();
 	}
 
-	[SpecialName]
 	public override void SetValue(object value)
 	{
 		// Explicit casts keep the low 16 bits unless arithmetic is checked: int 70000 becomes 4464
@@ -419,7 +413,6 @@ internal sealed class UShortValue : ObjectNodeBase
 		return clone;
 	}
 
-	[SpecialName]
 	public override int GetKind()
 	{
 		return 18;
@@ -431,10 +424,10 @@ internal sealed class UShortValue : ObjectNodeBase
 		switch (x.GetKind())
 		{
 		case 22:
-			SetUShort((ushort)Convert.ToByte(((ByteValue)x).GetByte()));
+			SetUShort(Convert.ToByte(((ByteValue)x).GetByte()));
 			break;
 		case 6:
-			SetUShort((ushort)((ByteNode)x).Value());
+			SetUShort(((ByteNode)x).Value());
 			break;
 		case 1:
 			SetUShort((ushort)((ShortVariant)x).GetShort());
@@ -455,7 +448,7 @@ internal sealed class UShortValue : ObjectNodeBase
 			SetUShort((ushort)((Int64Value2)x).GetUInt64());
 			break;
 		case 10:
-			SetUShort((ushort)((CharValue)x).GetChar());
+			SetUShort(((CharValue)x).GetChar());
 			break;
 		case 21:
 			// Unlike the double cast below, Convert rounds to the nearest even value: 2.6f gives
@@ -685,19 +678,16 @@ internal sealed class ObjectValue : ObjectNodeBase
 		objectValue = value;
 	}
 
-	[SpecialName]
 	public override object GetValue()
 	{
 		return GetObject();
 	}
 
-	[SpecialName]
 	public override void SetValue(object value)
 	{
 		SetObject(value);
 	}
 
-	[SpecialName]
 	public override int GetKind()
 	{
 		return 3;
@@ -723,7 +713,6 @@ internal sealed partial class ByteBuffer : ListBase, IDisposable
 {
 	private List<byte> bytes = new List<byte>();
 
-	[SpecialName]
 	public int Count
 	{
 		get
@@ -749,11 +738,11 @@ internal sealed partial class ByteBuffer : ListBase, IDisposable
 		bytes = null;
 	}
 
-	public void GetAt(int index, out byte tmpRet)
+	public void GetAt(int index, out byte value)
 	{
 		// Stored bytes are encoded with their position, so reading must use the same index they
 		// were written at.
-		tmpRet = DecodeByte(bytes[index], index);
+		value = DecodeByte(bytes[index], index);
 	}
 
 	/// <summary>
@@ -807,14 +796,12 @@ internal sealed class ArrayValue : ComparableBase
 		indices = value;
 	}
 
-	[SpecialName]
 	public override object GetElement()
 	{
 		// The index array must have one entry per dimension of the array.
 		return GetArray().GetValue(GetIndices());
 	}
 
-	[SpecialName]
 	public override void SetElement(object value)
 	{
 		GetArray().SetValue(value, GetIndices());
@@ -831,7 +818,6 @@ internal sealed class ArrayValue : ComparableBase
 		return clone;
 	}
 
-	[SpecialName]
 	public override int GetKind()
 	{
 		return 12;
