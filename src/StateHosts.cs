@@ -507,34 +507,34 @@ public sealed class InputDialog : RibbonForm
 		InitializeComponent();
 	}
 
-	public string GetFirstInput()
+	public string GetSqlCatalog()
 	{
 		return firstTextEdit.Text;
 	}
 
-	public void SetFirstInput(string _SqlCatalog)
+	public void SetSqlCatalog(string catalog)
 	{
-		firstTextEdit.Text = _SqlCatalog;
+		firstTextEdit.Text = catalog;
 	}
 
-	public string GetSecondInput()
+	public string GetSqlUser()
 	{
 		return secondTextEdit.Text;
 	}
 
-	public void SetSecondInput(string _SQLUser)
+	public void SetSqlUser(string user)
 	{
-		secondTextEdit.Text = _SQLUser;
+		secondTextEdit.Text = user;
 	}
 
-	public string GetThirdInput()
+	public string GetSqlPassword()
 	{
 		return thirdTextEdit.Text;
 	}
 
-	public void SetThirdInput(string _SQLPassword)
+	public void SetSqlPassword(string password)
 	{
-		thirdTextEdit.Text = _SQLPassword;
+		thirdTextEdit.Text = password;
 	}
 
 	protected override void Dispose(bool disposing)

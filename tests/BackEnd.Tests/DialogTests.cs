@@ -38,13 +38,13 @@ public class DialogTests
         InputDialog dialog = new InputDialog();
         DialogResult result = Ui.ShowDialog(dialog, delegate
         {
-            dialog.SetFirstInput("catalog");
-            dialog.SetSecondInput("user");
-            dialog.SetThirdInput("secret");
+            dialog.SetSqlCatalog("catalog");
+            dialog.SetSqlUser("user");
+            dialog.SetSqlPassword("secret");
             Ui.Field<SimpleButton>(dialog, "okButton").PerformClick();
         });
         Assert.Equal(DialogResult.OK, result);
-        Assert.Equal(new[] { "catalog", "user", "secret" }, new[] { dialog.GetFirstInput(), dialog.GetSecondInput(), dialog.GetThirdInput() });
+        Assert.Equal(new[] { "catalog", "user", "secret" }, new[] { dialog.GetSqlCatalog(), dialog.GetSqlUser(), dialog.GetSqlPassword() });
 
         InputDialog other = new InputDialog();
         Assert.Equal(DialogResult.Cancel, Ui.ShowDialog(other, () => Ui.Field<SimpleButton>(other, "cancelButton").PerformClick()));
