@@ -55,11 +55,7 @@ public sealed class HttpSession
         ServicePointManager.DefaultConnectionLimit =500;
         // Random is seeded from the clock, so sessions created in quick succession may get the same
         // agent.
-        int i = new Random().Next(0, userAgents.Length);
-        if (userAgents.Length > i)
-        {
-            this.userAgent = userAgents[i];
-        }           
+        this.userAgent = userAgents[new Random().Next(0, userAgents.Length)];
 
     }
     #region 获取版本
