@@ -141,7 +141,7 @@ internal sealed class DoubleValue : ObjectNodeBase
 			SetDouble(((DoubleValue)x).GetDouble());
 			break;
 		case 14:
-			SetDouble(((BoolNode)x).GetBool());
+			SetDouble(((BoolNode)x).GetUInt32());
 			break;
 		case 6:
 			SetDouble(((ByteNode)x).Value());
@@ -156,7 +156,7 @@ internal sealed class DoubleValue : ObjectNodeBase
 			SetDouble(((Int64Value2)x).GetUInt64());
 			break;
 		case 0:
-			SetDouble(((BoolValue)x).GetBool());
+			SetDouble(((BoolValue)x).GetInt32());
 			break;
 		case 18:
 			SetDouble(((UShortValue)x).GetUShort());
@@ -424,7 +424,7 @@ internal sealed class UShortValue : ObjectNodeBase
 		switch (x.GetKind())
 		{
 		case 22:
-			SetUShort(Convert.ToByte(((ByteValue)x).GetByte()));
+			SetUShort(Convert.ToByte(((ByteValue)x).GetSByte()));
 			break;
 		case 6:
 			SetUShort(((ByteNode)x).Value());
@@ -436,7 +436,7 @@ internal sealed class UShortValue : ObjectNodeBase
 			SetUShort((ushort)((Int64Value)x).GetInt64());
 			break;
 		case 0:
-			SetUShort((ushort)((BoolValue)x).GetBool());
+			SetUShort((ushort)((BoolValue)x).GetInt32());
 			break;
 		case 18:
 			SetUShort(((UShortValue)x).GetUShort());
@@ -467,7 +467,7 @@ internal sealed class UShortValue : ObjectNodeBase
 			SetUShort((ushort)(uint)((NativeIntValue)x).GetUIntPtr());
 			break;
 		case 14:
-			SetUShort((ushort)((BoolNode)x).GetBool());
+			SetUShort((ushort)((BoolNode)x).GetUInt32());
 			break;
 		case 23:
 			SetUShort((ushort)((DoubleValue)x).GetDouble());

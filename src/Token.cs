@@ -1271,7 +1271,7 @@ sealed class ByteNode : ObjectNodeBase
             // Kinds 22, 21 and 3 go through Convert.ToByte, so values outside 0 to 255 throw
             // OverflowException. The other kinds use casts and keep only the low 8 bits.
             case 22:
-                this.Value(System.Convert.ToByte(((ByteValue)value).GetByte()));
+                this.Value(System.Convert.ToByte(((ByteValue)value).GetSByte()));
                 break;
             case 6:
                 this.Value(((ByteNode)value).Value());
@@ -1286,7 +1286,7 @@ sealed class ByteNode : ObjectNodeBase
                 this.Value((byte)((Int64Value2)value).GetUInt64());
                 break;
             case 0:
-                this.Value((byte)((BoolValue)value).GetBool());
+                this.Value((byte)((BoolValue)value).GetInt32());
                 break;
             case 21:
                 this.Value(System.Convert.ToByte(((FloatValue)value).GetFloat()));
@@ -1295,7 +1295,7 @@ sealed class ByteNode : ObjectNodeBase
                 this.Value((byte)((DoubleValue)value).GetDouble());
                 break;
             case 14:
-                this.Value((byte)((BoolNode)value).GetBool());
+                this.Value((byte)((BoolNode)value).GetUInt32());
                 break;
             case 16:
                 // The value goes through int before byte, so only its low 8 bits are kept.

@@ -111,11 +111,11 @@ abstract class ValueHolder<T> : ObjectNodeBase
 }
 
 /// <summary>
-/// Kind 0. Its value is a number: callers cast GetBool() to double, ushort and byte.
+/// Kind 0. Its value is a number: callers cast GetInt32() to double, ushort and byte.
 /// </summary>
 sealed class BoolValue : ValueHolder<int>
 {
-    public int GetBool()
+    public int GetInt32()
     {
         return this.value;
     }
@@ -157,7 +157,7 @@ sealed class CharValue : ValueHolder<char>
 /// </summary>
 sealed class BoolNode : ValueHolder<uint>
 {
-    public uint GetBool()
+    public uint GetUInt32()
     {
         return this.value;
     }
@@ -244,7 +244,7 @@ sealed class FloatValue : ValueHolder<float>
 /// </summary>
 sealed class ByteValue : ValueHolder<sbyte>
 {
-    public sbyte GetByte()
+    public sbyte GetSByte()
     {
         return this.value;
     }
